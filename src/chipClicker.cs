@@ -17,13 +17,13 @@ public class chipClicker : MonoBehaviour
 
 	public bool isHighlighted = false;
 
-	public object baseColorRed;
+	public Color baseColorRed;
 
-	public object baseColorBlue;
+	public Color baseColorBlue;
 
-	public object highlightedColor;
+	public Color highlightedColor;
 
-	public object clickedColor;
+	public Color clickedColor;
 
 	public void Update()
 	{
@@ -35,7 +35,7 @@ public class chipClicker : MonoBehaviour
 			{
 				if (redChipManager.selectedRedChip == chipNumber)
 				{
-					renderer.material.color = (Color)clickedColor;
+					renderer.material.color = clickedColor;
 				}
 				else
 				{
@@ -43,7 +43,7 @@ public class chipClicker : MonoBehaviour
 					// frame.
 					if (!isHighlighted)
 					{
-						renderer.material.color = (Color)baseColorRed;
+						renderer.material.color = baseColorRed;
 					}
 				}
 			}
@@ -51,13 +51,13 @@ public class chipClicker : MonoBehaviour
 			{
 				if (blueChipManager.selectedBlueChip == chipNumber)
 				{
-					renderer.material.color = (Color)clickedColor;
+					renderer.material.color = clickedColor;
 				}
 				else
 				{
 					if (!isHighlighted)
 					{
-						renderer.material.color = (Color)baseColorBlue;
+						renderer.material.color = baseColorBlue;
 					}
 				}
 			}
@@ -66,18 +66,18 @@ public class chipClicker : MonoBehaviour
 		{
 			if (blueOrRed)
 			{
-				renderer.material.color = (Color)baseColorRed;
+				renderer.material.color = baseColorRed;
 			}
 			else
 			{
-				renderer.material.color = (Color)baseColorBlue;
+				renderer.material.color = baseColorBlue;
 			}
 		}
 	}
 
 	public void OnMouseEnter()
 	{
-		renderer.material.color = (Color)highlightedColor;
+		renderer.material.color = highlightedColor;
 		isHighlighted = true;
 	}
 
@@ -86,11 +86,11 @@ public class chipClicker : MonoBehaviour
 		isHighlighted = false;
 		if (blueOrRed)
 		{
-			renderer.material.color = (Color)baseColorRed;
+			renderer.material.color = baseColorRed;
 		}
 		else
 		{
-			renderer.material.color = (Color)baseColorBlue;
+			renderer.material.color = baseColorBlue;
 		}
 	}
 

@@ -6,18 +6,18 @@ public class gridClicker : MonoBehaviour
 {
 	public bool blackOrWhite = true;
 
-	public object baseColorWhite;
+	public Color baseColorWhite;
 
-	public object baseColorBlack;
+	public Color baseColorBlack;
 
-	public object highlightedColor;
+	public Color highlightedColor;
 
 	public void OnMouseEnter()
 	{
 		// Highlights a square only when the side to move has a chip selected.
 		if (gameStateController.blueOrRedTurn && !(redChipManager.selectedRedChip == -1) || !gameStateController.blueOrRedTurn && !(blueChipManager.selectedBlueChip == -1))
 		{
-			renderer.material.color = (Color)highlightedColor;
+			renderer.material.color = highlightedColor;
 		}
 	}
 
@@ -25,11 +25,11 @@ public class gridClicker : MonoBehaviour
 	{
 		if (blackOrWhite)
 		{
-			renderer.material.color = (Color)baseColorWhite;
+			renderer.material.color = baseColorWhite;
 		}
 		else
 		{
-			renderer.material.color = (Color)baseColorBlack;
+			renderer.material.color = baseColorBlack;
 		}
 	}
 
