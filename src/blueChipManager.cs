@@ -13,14 +13,14 @@ public class blueChipManager : MonoBehaviour
 		// is in [0,1], so x falls in [-3.5, 3.5].
 		for (int i = 0; i < 8; i++)
 		{
-			float randomY = UnityEngine.Random.value * (7) - (3.5f);
+			float randomCoordinate = UnityEngine.Random.value * 7 - 3.5f;
 			Vector3 position = blueChips[i].position;
-			position.x = randomY;
+			position.x = randomCoordinate;
 			blueChips[i].position = position;
 			// z falls in [-3.5, -2.5], the blue side of the board.
-			randomY = UnityEngine.Random.value * (1 * -1) - (2.5f);
+			randomCoordinate = -UnityEngine.Random.value - 2.5f;
 			position = blueChips[i].position;
-			position.z = randomY;
+			position.z = randomCoordinate;
 			blueChips[i].position = position;
 		}
 	}

@@ -12,13 +12,13 @@ public class redChipManager : MonoBehaviour
 		for (int i = 0; i < 8; i++)
 		{
 			// x falls in [-3.5, 3.5], and z falls in [2.5, 3.5] on the red side of the board.
-			float randomY = UnityEngine.Random.value * (7) - (3.5f);
+			float randomCoordinate = UnityEngine.Random.value * 7 - 3.5f;
 			Vector3 position = redChips[i].position;
-			position.x = randomY;
+			position.x = randomCoordinate;
 			redChips[i].position = position;
-			randomY = UnityEngine.Random.value * (1) + (2.5f);
+			randomCoordinate = UnityEngine.Random.value + 2.5f;
 			position = redChips[i].position;
-			position.z = randomY;
+			position.z = randomCoordinate;
 			redChips[i].position = position;
 		}
 	}
