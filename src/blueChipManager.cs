@@ -27,6 +27,11 @@ public class blueChipManager : MonoBehaviour
 
 	public void Update()
 	{
+		// Only the side whose turn it is moves a chip.
+		if (gameStateController.blueOrRedTurn)
+		{
+			return;
+		}
 		// Runs only after a grid click clears doneMoving, so each click moves a chip once.
 		if (!(selectedBlueChip == -1) && !gameStateController.doneMoving)
 		{

@@ -25,6 +25,11 @@ public class redChipManager : MonoBehaviour
 
 	public void Update()
 	{
+		// Only the side whose turn it is moves a chip.
+		if (!gameStateController.blueOrRedTurn)
+		{
+			return;
+		}
 		if (!(selectedRedChip == -1) && !gameStateController.doneMoving)
 		{
 			// Same step as the blue manager. At distance 5 the chip moves 1.414 units, and Lerp

@@ -81,8 +81,11 @@ public class jobs
 		Assert.Equal(-1, blueChipManager.selectedBlueChip);
 		Assert.Equal(-1, redChipManager.selectedRedChip);
 		b.Find("red1").transform.position = new Vector3(0.5f, 0.5f, 0f);
+		Vector3 blue1 = PositionOf("blue1");
+		b.Command("click blue1");
 		b.Command("click red1");
 		b.Command("click e4");
+		Assert.Equal(blue1, PositionOf("blue1"));
 		Assert.Equal(PositionOf("e4"), PositionOf("red1"));
 		Assert.False(gameStateController.blueOrRedTurn);
 	}
